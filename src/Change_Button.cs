@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Change_Button : MonoBehaviour {
+
+
+
+	void Start () {
+	
+	}
+
+	
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class CreateBG : MonoBehaviour {
+
+	public GameObject BG;
+
+	void Start () 
+	{
+		// One BG copy per start, placed where the prefab stores its transform.
+		GameObject bg=Instantiate(BG) as GameObject;
+	}
+
+	void Update () {
+	
+	}
+}

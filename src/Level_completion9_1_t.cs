@@ -1,0 +1,84 @@
+using UnityEngine;
+
+/// <summary>
+/// Trigger zone for ring colliders 1 and 2 at 100 points each, writing the same Complete_1 and
+/// Complete_2 keys as another zone.
+/// </summary>
+public class Level_completion9_1_t : MonoBehaviour {
+	public int Level = 0;
+
+	public GameObject score_pluse_100;
+	public GameObject score_pluse_200;
+	public GameObject score_pluse_500;
+	public GameObject score_minus_100;
+	public GameObject score_minus_200;
+	public GameObject score_minus_500;
+	// Use this for initialization
+	void Start () {
+		// Missing Inspector references make Start throw here.
+		score_pluse_100.SetActive (false);
+		score_pluse_200.SetActive (false);
+		score_pluse_500.SetActive (false);
+
+		score_minus_100.SetActive (false);
+		score_minus_200.SetActive (false);
+		score_minus_500.SetActive (false);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	void OnTriggerEnter (Collider other)
+	{
+		if (other.gameObject.name == "Ring1_box_collider1") {
+			PlayerPrefs.SetInt ("Complete_1", 1);
+			score_pluse_100.SetActive (true);
+			PlayerPrefs.Save ();
+			// The addition waits one second so the pop-up shows first.
+			Invoke ("add_score_100", 1f);
+		}
+		if (other.gameObject.name == "Ring1_box_collider2") {
+			PlayerPrefs.SetInt ("Complete_2", 1);
+			score_pluse_100.SetActive (true);
+			PlayerPrefs.Save ();
+			Invoke ("add_score_100", 1f);
+		}
+
+	}
+
+	void add_score_100(){
+		PlayerPrefs.SetInt ("Score", PlayerPrefs.GetInt ("Score") + 100);
+
+		PlayerPrefs.Save ();
+		score_pluse_100.SetActive (false);
+	}
+
+	/// <summary>
+	/// Example: Score 50 becomes -50; there is no floor.
+	/// </summary>
+	void minus_socre_100(){
+		PlayerPrefs.SetInt ("Score", PlayerPrefs.GetInt ("Score") - 100);
+
+		PlayerPrefs.Save ();
+		score_minus_100.SetActive (false);
+	}
+
+	/// <summary>
+	/// Exit clears the flag and deducts 100, undoing the entry.
+	/// </summary>
+	void OnTriggerExit (Collider other){
+		if (other.gameObject.name == "Ring1_box_collider1") {
+			PlayerPrefs.SetInt ("Complete_1", 0);
+			score_minus_100.SetActive (true);
+			PlayerPrefs.Save ();
+			Invoke ("minus_socre_100", 1f);
+		}
+		if (other.gameObject.name == "Ring1_box_collider2") {
+			PlayerPrefs.SetInt ("Complete_2", 0);
+			score_minus_100.SetActive (true);
+			PlayerPrefs.Save ();
+			Invoke ("minus_socre_100", 1f);
+		}
+	}
+}

@@ -1,0 +1,623 @@
+using UnityEngine;
+
+/// <summary>
+/// Drives levels with four rings, where each ring's completion is read from PlayerPrefs keys
+/// Complete_1 to Complete_4.
+/// </summary>
+public class Player8 : MonoBehaviour {
+
+	
+	public GameObject Ring1;
+	public GameObject Ring2;
+	public GameObject Ring3;
+	public GameObject Ring4;
+	
+
+	
+
+	private AudioSource background;
+	private AudioSource bubble_press;
+
+
+	public ParticleSystem Bubbles;
+
+	public GameObject pressed;
+	
+	public int Level;
+
+	private bool ring1_inside;
+	private bool ring2_inside;
+	private bool ring3_inside;
+	private bool ring4_inside;
+	private bool ring5_inside;
+	
+	public GameObject vibration_on;
+	public GameObject vibration_off;
+
+	public GameObject Next_level_ui;
+	
+	
+	private string obj_name;
+	
+	
+	
+	
+	
+	
+	private bool vibration= true;
+
+	
+	public float up_force;
+
+	// Use this for initialization
+	void Start () {
+		
+		Time.timeScale = 1.0f;
+
+		// Score and every completion flag are reset and saved on load, so progress never carries
+		// across reloads.
+		PlayerPrefs.SetInt("Score",0);
+		PlayerPrefs.Save ();
+
+
+
+
+	
+
+		PlayerPrefs.SetInt ("Complete_1",0);
+		PlayerPrefs.SetInt ("Complete_2",0);
+		PlayerPrefs.SetInt ("Complete_3",0);
+		PlayerPrefs.SetInt ("Complete_4",0);
+		PlayerPrefs.SetInt ("Complete_5",0);
+		PlayerPrefs.SetInt ("Complete_6",0);
+		PlayerPrefs.SetInt ("Complete_7",0);
+		PlayerPrefs.SetInt ("Complete_8",0);
+
+		PlayerPrefs.Save ();
+	
+
+
+
+		// At least two AudioSources must be on this object: index 0 is the background and index 1
+		// the press sound, in component order.
+		AudioSource[] parentAudios = GetComponents<AudioSource>();
+
+		background = parentAudios [0];
+		bubble_press = parentAudios [1];
+
+
+		Next_level_ui.SetActive(false);
+
+
+		
+		
+		
+		// The vibration setting persists in PlayerPrefs; a missing key reads as 0, which turns
+		// vibration off.
+		if(PlayerPrefs.GetInt ("Vibration")== 0){
+
+
+
+			vibration = false;
+			
+		}else if(PlayerPrefs.GetInt ("Vibration")== 1){
+			
+
+			vibration = true;
+		
+		}
+
+		
+		// Bubbles start stopped and only play while the button is held.
+		Bubbles.Stop();
+		
+		
+		
+	}
+	
+	// Update is called once per frame
+	
+	
+	void OnGUI ()
+	{
+		
+
+	}
+	
+	void Update () {
+
+
+		for (int i=0; i < Input.touchCount; i++) {
+			
+			if(Input.GetTouch(i).phase == TouchPhase.Began){
+				
+				if(Input.GetTouch(i).tapCount == 1){
+					
+					// The ray always uses the first touch, whatever index i points to.
+					Touch touch = Input.touches[0];
+					
+					
+					Ray ray = Camera.main.ScreenPointToRay(touch.position);
+					
+					
+					RaycastHit hit;
+					
+					
+					if (Physics.Raycast(ray, out hit,100))
+					{
+						
+						
+						obj_name = hit.transform.gameObject.name;
+						
+						switch(obj_name){
+
+						// A press plays sound and bubbles and shows the pressed sprite; the Ended
+						// handler below clears both.
+						case "button_onRelease":
+							
+
+
+							bubble_press.Play ();
+							Bubbles.Play();
+							
+							
+							pressed.SetActive(true);
+
+						// "button" also pushes the rings, but without sound or bubbles.
+						jump ();
+
+							
+							break;
+
+
+						case "button":
+						
+							
+							
+
+							
+							jump ();
+							
+							
+							
+							
+							
+							break;
+							
+							
+							
+						case "front":
+						
+							
+							
+							break;
+							
+						case "RE-Play":
+							
+							Reload_level();
+
+
+							
+							
+							break;
+							
+						case "Next Level":
+							
+							
+							Application.LoadLevel(Application.loadedLevel+1);
+							
+							break;
+						case "Exit":
+							
+							
+							Application.Quit();
+							
+							break;
+							
+						case "back":
+							
+							
+							Application.LoadLevel("MainMenu");
+							
+							break;
+
+							
+							
+						case "vibration_yes":
+							
+							
+							vibration = false;
+							// Saved immediately so the choice survives a reload.
+							PlayerPrefs.SetInt ("Vibration",0);
+							PlayerPrefs.Save ();
+
+
+
+							break;
+						case "vibration_no":
+							
+							
+							vibration = true;
+							PlayerPrefs.SetInt ("Vibration",1);
+							PlayerPrefs.Save ();
+
+
+
+							
+							break;
+
+							
+							
+						}
+						
+					}
+					
+				}
+				
+				
+				if(Input.GetTouch(i).tapCount == 2){
+					
+				
+					
+				}
+				
+				
+				
+				
+				
+			}
+			
+			// Any touch ending stops the bubbles, even when another finger is still down.
+			if(Input.GetTouch(i).phase == TouchPhase.Ended){
+				
+				
+				
+				Bubbles.Stop();
+				pressed.SetActive(false);
+				
+			}
+			
+			
+		}
+		
+		
+	
+		
+		
+		if(Input.GetKeyDown(KeyCode.Escape)){
+			
+			// Escape leads to the level list here, not to the main menu.
+			Application.LoadLevel("Levels");
+			
+		}
+		
+
+	
+
+			if(Input.GetKeyUp(KeyCode.Space)){
+			
+			
+			Bubbles.Stop();
+			pressed.SetActive(false);
+			}
+
+		
+		
+		
+	}
+
+	
+	
+	void FixedUpdate () {
+		
+		
+		
+		
+		// Local names do not match the keys: Complete_2 holds Complete_1, Complete_4 holds
+		// Complete_2, and so on. Use the key strings when reading.
+		int Complete_2 = PlayerPrefs.GetInt ("Complete_1");
+		int Complete_4 = PlayerPrefs.GetInt ("Complete_2");
+		int Complete_5 = PlayerPrefs.GetInt ("Complete_3");
+		int Complete_7 = PlayerPrefs.GetInt ("Complete_4");
+		int Complete_3 = PlayerPrefs.GetInt ("Complete_5");
+		int Complete_6 = PlayerPrefs.GetInt ("Complete_6");
+		int Complete_8 = PlayerPrefs.GetInt ("Complete_7");
+		int Complete_9 = PlayerPrefs.GetInt ("Complete_8");
+		
+		
+		// Level is set in the inspector; levels 1 to 3 need three rings done and levels 4 to 8
+		// need four.
+		switch(Level){
+			
+		case 1:
+
+			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0){
+
+				
+				
+				Next_level_ui.SetActive(true);
+				
+				// Checked every physics step, so Stop_timer is queued again on each step until
+				// time freezes one second later.
+				Invoke("Stop_timer",1f);
+
+				
+			}
+			break;
+
+
+						
+		case 2:
+
+			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0){
+
+				
+				
+				Next_level_ui.SetActive(true);
+				
+				Invoke("Stop_timer",1f);
+
+				
+				
+				
+				
+			}
+			break;
+
+
+
+		
+
+
+	case 3:
+				
+			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0){
+				
+				
+				
+				Next_level_ui.SetActive(true);
+				
+				Invoke("Stop_timer",1f);
+
+				
+				
+				
+				
+			}
+			break;
+
+	case 4:
+
+			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 &&  Complete_7 > 0){
+				
+				
+		
+				Next_level_ui.SetActive(true);
+
+				
+				Invoke("Stop_timer",1f);
+
+
+				
+			}
+
+			break;
+			
+			
+		case 5:
+
+			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 && Complete_7 > 0){
+				
+				
+			
+				Next_level_ui.SetActive(true);
+
+								
+				Invoke("Stop_timer",1f);
+
+
+
+
+
+				
+				
+				
+				
+			}
+
+			break;
+
+		
+		case 6:
+
+			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 && Complete_7 > 0){
+				
+				
+				
+				Next_level_ui.SetActive(true);
+
+
+				Invoke("Stop_timer",1f);
+
+
+				
+
+				
+				
+			}
+			break;
+			
+		case 7:
+
+			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 && Complete_7 > 0){
+				
+				
+			
+
+				Next_level_ui.SetActive(true);
+
+				Invoke("Stop_timer",1f);
+				
+
+
+
+
+				
+				
+				
+				
+			}
+			break;
+
+		case 8:
+
+			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 && Complete_7 > 0){
+				
+				
+				
+				
+				Next_level_ui.SetActive(true);
+
+				
+				Invoke("Stop_timer",1f);
+
+				
+				
+				
+				
+			}
+			break;
+
+
+
+			
+		}
+
+		if(Input.GetKeyDown(KeyCode.Space)) {
+			
+			
+			
+			bubble_press.Play ();
+			Bubbles.Play();
+			
+			
+			
+			pressed.SetActive(true);
+			
+		}
+		
+		if(Input.GetKeyUp(KeyCode.Space)){
+			
+			
+			Bubbles.Stop();
+			
+		}
+		
+		
+		
+	}
+	
+	
+	/// <summary>
+	/// Called through Invoke by name, so renaming it breaks the level-end freeze.
+	/// </summary>
+	void Stop_timer (){
+		
+		Time.timeScale = 0.0f;
+		
+		
+	}
+
+
+
+	/// <summary>
+	/// Vibrates, then pushes each ring that does not yet have its completion flag set.
+	/// </summary>
+	public void jump(){
+		
+		int Complete_2 = PlayerPrefs.GetInt ("Complete_1");
+		int Complete_4 = PlayerPrefs.GetInt ("Complete_2");
+		int Complete_5 = PlayerPrefs.GetInt ("Complete_3");
+		int Complete_7 = PlayerPrefs.GetInt ("Complete_4");
+		int Complete_3 = PlayerPrefs.GetInt ("Complete_5");
+		int Complete_6 = PlayerPrefs.GetInt ("Complete_6");
+		int Complete_8 = PlayerPrefs.GetInt ("Complete_7");
+		int Complete_9 = PlayerPrefs.GetInt ("Complete_8");	
+		
+		if(vibration == true){
+			
+			Handheld.Vibrate ();
+			
+			
+			
+		}
+
+	// Complete_2 holds the key "Complete_1", so it gates Ring1.
+	if(Complete_2 == 0){
+
+			Ring1.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
+			
+			
+		}
+
+	
+
+	
+
+	if(Complete_4 == 0){
+
+			Ring2.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
+			
+			
+		}
+
+	
+
+	
+
+	if(Complete_5 == 0){
+
+			Ring3.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
+			
+			
+		}
+
+
+
+	
+	if(Complete_7 == 0){
+
+			Ring4.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
+			
+			
+		}
+
+	
+	
+
+
+	
+		
+		
+		
+	}
+	
+	
+	
+	public void Reload_level(){
+
+		
+			Application.LoadLevel(Application.loadedLevel);
+		
+			
+			
+		}
+	public void exit_game(){
+		
+		Application.Quit ();
+		
+		
+		
+	}
+	
+	}
