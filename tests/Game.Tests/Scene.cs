@@ -57,10 +57,11 @@ public abstract class Scene
 		return new GameObject(name);
 	}
 
-	/// <summary>Taps the object through the camera and runs that frame.</summary>
+	/// <summary>Taps the object through the camera and runs the frames of the touch and its release.</summary>
 	protected static void TapAndRun(GameObject target)
 	{
 		Host.Tap(target);
+		Host.Frame();
 		Host.Frame();
 	}
 
