@@ -225,6 +225,11 @@ void PositionCheckRing5 () {
 	if(Timer_ > 0)
 	{
 		Timer_ -= Time.deltaTime;
+		if(Timer_ <= 0)
+		{
+			PlayerPrefs.SetInt("CountDownTimeOver",1);
+			PlayerPrefs.Save();
+		}
 	}
 
 	// A ring slot left unassigned in the Inspector is skipped here.

@@ -10,6 +10,12 @@ public abstract class Scene
 {
 	protected Scene()
 	{
+		NewScene();
+	}
+
+	/// <summary>Forgets everything and makes the main camera, looking at the origin from z = -10.</summary>
+	protected static void NewScene()
+	{
 		Host.Reset();
 		new GameObject("Main Camera").AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
 	}
