@@ -219,7 +219,7 @@ namespace UnityEngine
 		public void StartCoroutine(IEnumerator routine)
 		{
 			if (routine.MoveNext())
-				Host.routines.Add(new KeyValuePair<MonoBehaviour, IEnumerator>(this, routine));
+				Host.routines.Add(new Host.Routine { script = this, body = routine, frame = Host.frameCount });
 		}
 
 		public static void print(object message)
