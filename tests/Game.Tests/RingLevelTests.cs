@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -11,8 +10,7 @@ public class RingLevelTests : Scene
 		GameObject go = Obj("Player");
 		go.AddComponent<AudioSource>();
 		go.AddComponent<AudioSource>();
-		MethodInfo add = typeof(Scene).GetMethod("Add", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(type);
-		MonoBehaviour player = (MonoBehaviour)add.Invoke(null, new object[] { go });
+		MonoBehaviour player = Add(type, go);
 		type.GetField("Level").SetValue(player, level);
 		type.GetField("up_force").SetValue(player, 120f);
 		for (int i = 1; i <= rings; i++)

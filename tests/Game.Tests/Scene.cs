@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -35,21 +36,30 @@ public abstract class Scene
 	/// </summary>
 	protected static T Add<T>(GameObject go) where T : MonoBehaviour, new()
 	{
+		return (T)Add(typeof(T), go);
+	}
+
+	protected static MonoBehaviour Add(Type type, GameObject go)
+	{
 		bool active = go.activeSelf;
 		go.SetActive(false);
-		T script = go.AddComponent<T>();
-		MethodInfo add = typeof(GameObject).GetMethod("AddComponent");
-		foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+		MonoBehaviour script = (MonoBehaviour)AddComponent(type, go);
+		foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
 		{
 			if (f.GetValue(script) != null)
 				continue;
 			if (f.FieldType == typeof(GameObject))
 				f.SetValue(script, new GameObject(f.Name));
 			else if (f.FieldType.IsSubclassOf(typeof(Component)))
-				f.SetValue(script, add.MakeGenericMethod(f.FieldType).Invoke(new GameObject(f.Name), null));
+				f.SetValue(script, AddComponent(f.FieldType, new GameObject(f.Name)));
 		}
 		go.SetActive(active);
 		return script;
+	}
+
+	static object AddComponent(Type type, GameObject go)
+	{
+		return typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(go, null);
 	}
 
 	/// <summary>A public field of a script, by name.</summary>

@@ -1,12 +1,13 @@
+using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 10: level play with Player2 and Player3 and the solid bar's Ring flags.</summary>
+/// <summary>Job 10: level play with Player2 and Player3, driven by the Ring flags that solid_bar sets.</summary>
 public class SimpleLevelTests : Scene
 {
-	static T Level<T>() where T : MonoBehaviour, new()
+	static MonoBehaviour Level(Type type)
 	{
-		T player = Add<T>(Obj("Player"));
+		MonoBehaviour player = Add(type, Obj("Player"));
 		for (int i = 1; i <= 5; i++)
 		{
 			GameObject ring = Field<GameObject>(player, "Ring" + i);
@@ -22,60 +23,66 @@ public class SimpleLevelTests : Scene
 		return Field<GameObject>(player, "Ring" + ring).GetComponent<Rigidbody>().velocity;
 	}
 
-	[Fact]
-	public void Player2FrontLiftsLowRingsAndAllFiveFlagsEndTheLevel()
+	[Theory]
+	[InlineData(typeof(Player2))]
+	[InlineData(typeof(Player3))]
+	public void FrontLiftsLowRingsAndAllFiveFlagsEndTheLevel(Type type)
 	{
-		Player2 player = Level<Player2>();
-		GameObject front = Button("front", 0, -4);
-		TapAndRun(front);
+		MonoBehaviour player = Level(type);
+		TapAndRun(Button("front", 0, -4));
 		Assert.Equal(100 * Host.FrameSeconds, Velocity(player, 1).y, 4);
 		Assert.InRange(Velocity(player, 1).x, -50 * Host.FrameSeconds, 50 * Host.FrameSeconds);
 		Assert.Equal(0f, Velocity(player, 2).y);
 		Assert.Equal(1, Host.Vibrations);
 
+		GameObject next = Field<GameObject>(player, "Next_level_ui");
 		for (int i = 1; i <= 4; i++)
 			PlayerPrefs.SetInt("Ring" + i, 1);
 		Host.Frame();
-		Assert.False(player.Next_level_ui.activeSelf);
+		Assert.False(next.activeSelf);
 		PlayerPrefs.SetInt("Ring5", 1);
 		Host.Frame();
-		Assert.True(player.Next_level_ui.activeSelf);
+		Assert.True(next.activeSelf);
 		Assert.Equal(0f, Time.timeScale);
 	}
 
-	[Fact]
-	public void Player2ButtonsAndKeys()
+	[Theory]
+	[InlineData(typeof(Player2))]
+	[InlineData(typeof(Player3))]
+	public void VibrationIconsExitAndEscape(Type type)
 	{
-		Host.SetScenes("Level2", "Level3");
-		Player2 player = Level<Player2>();
+		MonoBehaviour player = Level(type);
 		TapAndRun(Button("vibration_yes", 0, 4));
-		Assert.True(player.vibration_off.activeSelf);
-		Assert.False(player.vibration_on.activeSelf);
+		Assert.True(Field<GameObject>(player, "vibration_off").activeSelf);
+		Assert.False(Field<GameObject>(player, "vibration_on").activeSelf);
 		TapAndRun(Button("front", 0, -4));
 		Assert.Equal(0, Host.Vibrations);
 		TapAndRun(Button("vibration_no", 2, 4));
-		Assert.True(player.vibration_on.activeSelf);
+		Assert.True(Field<GameObject>(player, "vibration_on").activeSelf);
 		TapAndRun(Button("Exit", -2, 4));
 		Assert.True(Host.Quit);
-		TapAndRun(Button("Next Level", 2, 2));
-		Assert.Equal("Level3", Application.loadedLevelName);
-
-		NewScene();
-		Host.SetScenes("Level2", "Level3");
-		Level<Player2>();
-		TapAndRun(Button("RE-Play", 0, 2));
-		Assert.Equal("Level2", Application.loadedLevelName);
-
-		NewScene();
-		Level<Player2>();
 		PressAndRun(KeyCode.Escape);
 		Assert.Equal("MainMenu", Application.loadedLevelName);
+	}
+
+	[Theory]
+	[InlineData(typeof(Player2), "Next Level", "Level4")]
+	[InlineData(typeof(Player2), "RE-Play", "Level3")]
+	[InlineData(typeof(Player3), "Main Menu", "MainMenu")]
+	[InlineData(typeof(Player3), "Next Level", "Level4")]
+	[InlineData(typeof(Player3), "RE-Play", "Level3")]
+	public void ButtonsLoadTheirScenes(Type type, string button, string scene)
+	{
+		Host.SetScenes("Level3", "Level4");
+		Level(type);
+		TapAndRun(Button(button, 0, 4));
+		Assert.Equal(scene, Application.loadedLevelName);
 	}
 
 	[Fact]
 	public void Player3CountsDownAndEndsTheGameAtZero()
 	{
-		Player3 player = Level<Player3>();
+		Player3 player = (Player3)Level(typeof(Player3));
 		Assert.Equal("01:59", player.time_remains.text);
 		Host.Run(44.6f);
 		Assert.Equal("01:15", player.time_remains.text);
@@ -92,43 +99,12 @@ public class SimpleLevelTests : Scene
 	}
 
 	[Fact]
-	public void Player3AllFiveFlagsFreezeTimeAndShowNext()
+	public void Player3ClockStopsWhenTheLevelEnds()
 	{
-		Player3 player = Level<Player3>();
+		Player3 player = (Player3)Level(typeof(Player3));
 		for (int i = 1; i <= 5; i++)
 			PlayerPrefs.SetInt("Ring" + i, 1);
-		Host.Frame();
-		Assert.True(player.Next_level_ui.activeSelf);
-		Assert.Equal(0f, Time.timeScale);
 		Host.Run(1);
 		Assert.Equal("01:59", player.time_remains.text);
-	}
-
-	[Theory]
-	[InlineData("Main Menu", "MainMenu")]
-	[InlineData("Next Level", "Level4")]
-	[InlineData("RE-Play", "Level3")]
-	public void Player3ButtonsLoadTheirScenes(string button, string scene)
-	{
-		Host.SetScenes("Level3", "Level4");
-		Level<Player3>();
-		TapAndRun(Button(button, 0, 4));
-		Assert.Equal(scene, Application.loadedLevelName);
-	}
-
-	[Fact]
-	public void Player3VibrationExitAndEscape()
-	{
-		Player3 player = Level<Player3>();
-		TapAndRun(Button("vibration_yes", 0, 4));
-		Assert.True(player.vibration_off.activeSelf);
-		TapAndRun(Button("front", 0, -4));
-		Assert.Equal(0, Host.Vibrations);
-		TapAndRun(Button("vibration_no", 2, 4));
-		Assert.True(player.vibration_on.activeSelf);
-		TapAndRun(Button("Exit", -2, 4));
-		Assert.True(Host.Quit);
-		PressAndRun(KeyCode.Escape);
-		Assert.Equal("MainMenu", Application.loadedLevelName);
 	}
 }

@@ -1,17 +1,10 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 /// <summary>Job 9: the other ring zones.</summary>
 public class ZoneTests : Scene
 {
-	static MonoBehaviour AddZone(Type type)
-	{
-		MethodInfo add = typeof(Scene).GetMethod("Add", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(type);
-		return (MonoBehaviour)add.Invoke(null, new object[] { Obj("zone") });
-	}
-
 	static Collider Ring(string name)
 	{
 		return Button(name, 0, 0).GetComponent<Collider>();
@@ -27,7 +20,7 @@ public class ZoneTests : Scene
 	[InlineData(typeof(Level_completion10_t), "Ring1_box_collider9", "Complete_9", 100)]
 	public void NumberedZoneFlagsAtOnceAndScoresASecondLater(Type type, string ring, string key, int points)
 	{
-		MonoBehaviour zone = AddZone(type);
+		MonoBehaviour zone = Add(type, Obj("zone"));
 		PlayerPrefs.SetInt("Score", 50);
 		Host.Frame();
 		GameObject plus = Field<GameObject>(zone, "score_pluse_" + points), minus = Field<GameObject>(zone, "score_minus_" + points);
@@ -58,7 +51,7 @@ public class ZoneTests : Scene
 	[InlineData(typeof(Level_completionYellow), "5", "1,2,3,4")]
 	public void ColourZoneCompletesItsRingsAndMarksTheOthersInside(Type type, string completes, string inside)
 	{
-		MonoBehaviour zone = AddZone(type);
+		MonoBehaviour zone = Add(type, Obj("zone"));
 		Host.Frame();
 		for (int i = 1; i <= 5; i++)
 			zone.gameObject.SendMessage("OnTriggerEnter", Ring("Ring" + i));
