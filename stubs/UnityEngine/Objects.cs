@@ -56,8 +56,6 @@ namespace UnityEngine
 		public override bool Equals(object other) { return ReferenceEquals(this, other) || (other == null && Dead); }
 
 		public override int GetHashCode() { return base.GetHashCode(); }
-
-		public override string ToString() { return name; }
 	}
 
 	public sealed class GameObject : Object
