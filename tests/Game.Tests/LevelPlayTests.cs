@@ -86,14 +86,14 @@ public class LevelPlayTests : Scene
 	}
 
 	[Theory]
-	[InlineData(8, 80, 3)]
-	[InlineData(8, 45, 2)]
+	[InlineData(8, 75, 3)]
+	[InlineData(8, 74, 2)]
 	[InlineData(8, 44, 1)]
-	[InlineData(8, 0, 0)]
+	[InlineData(8, 101, 0)]
 	[InlineData(12, 35, 3)]
-	[InlineData(12, 34, 2)]
+	[InlineData(12, 25, 2)]
 	[InlineData(12, 24, 1)]
-	[InlineData(12, 51, 0)]
+	[InlineData(12, 0, 0)]
 	[InlineData(4, 0, 3)]
 	public void StarsComeFromTheTapsLeft(int level, int taps, int stars)
 	{
