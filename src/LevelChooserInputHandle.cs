@@ -17,9 +17,8 @@ public class LevelChooserInputHandle : MonoBehaviour {
 
 		for(int i = 0; i < Input.touchCount; i++) 
 		{
-			// On touch devices Unity sets Input.mousePosition from the touch. A zero direction
-			// hits any 2D collider under that point, which opens LaveStatus.
-			RaycastHit2D hit = Physics2D.Raycast((Vector2)Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero); 
+			// A zero direction hits any 2D collider under the touch, which opens LaveStatus.
+			RaycastHit2D hit = Physics2D.Raycast((Vector2)Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position), Vector2.zero); 
 			if (hit.collider != null) 
 			{
 				
@@ -41,7 +40,7 @@ public class LevelChooserInputHandle : MonoBehaviour {
 				if (Input.GetTouch (i).tapCount == 1) 
 				{//as singsle tab
 					
-					Touch touch = Input.touches[0];
+					Touch touch = Input.GetTouch(i);
 					Ray ray = Camera.main.ScreenPointToRay(touch.position);
 
 

@@ -410,13 +410,13 @@ public class Levels_script : MonoBehaviour {
 	//-----------------------------------------------------
 	void Update () 
 	{
-		// Only touches in their first frame count, and only single taps. The ray is always cast
-		// from the first touch in the list.
+		// Only touches in their first frame count, and only single taps. The ray is cast from
+		// the touch that began.
 		for (int i=0;i<Input.touchCount;i++) {
 			Touch	touch = Input.GetTouch(i);
 			if(touch.phase == TouchPhase.Began){
 				if(Input.GetTouch(i).tapCount == 1){
-					Touch touch_begin = Input.touches[0];
+					Touch touch_begin = Input.GetTouch(i);
 					Ray	ray	=	Camera.main.ScreenPointToRay(touch_begin.position);
 					RaycastHit hit;
 					// A hit needs a collider within 100 units of the camera. The name of the hit

@@ -138,7 +138,7 @@ public class Menu : MonoBehaviour {
 				if (Input.GetTouch(i).tapCount == 1){
 					
 					// Construct a ray from the current touch coordinates
-					Touch touch_begin = Input.touches[0];
+					Touch touch_begin = Input.GetTouch(i);
 					Ray	ray	=	Camera.main.ScreenPointToRay (touch_begin.position);
 					RaycastHit Hit;
 					if (Physics.Raycast (ray, out Hit, 100.0f)){

@@ -25,8 +25,8 @@ public class PlayButton : MonoBehaviour
 					if(Input.GetTouch(i).tapCount == 1)
 					{
 						Debug.Log("Level bubble pressed.."+Choose);
-						// A zero-length ray returns the collider under Input.mousePosition.
-						RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
+						// A zero-length ray returns the collider under the touch.
+						RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position), Vector2.zero);
 						if(hit.collider != null)
 						{
 							// The object's name picks the action, so object names must match these

@@ -940,7 +940,7 @@ if(vibration_state == 0)
 		}
 	}
 	
-	if(ring_complete_4 == 0)
+	if(ring_complete_4 == 0 && Ring4 != null)
 	{
 		if(PlayerPrefs.GetInt("Ring4_inside") == 0)
 		{
@@ -948,7 +948,7 @@ if(vibration_state == 0)
 		}
 	}
 	
-	if(ring_complete_5 == 0)
+	if(ring_complete_5 == 0 && Ring5 != null)
 	{
 		if(PlayerPrefs.GetInt("Ring5_inside") == 0)
 		{

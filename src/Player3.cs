@@ -173,8 +173,7 @@ public class Player3 : MonoBehaviour {
 				
 				if(Input.GetTouch(i).tapCount == 1){
 
-					// The ray always uses the first touch, whatever index i points to.
-					Touch touch = Input.touches[0];
+					Touch touch = Input.GetTouch(i);
 					
 					
 					Ray ray = Camera.main.ScreenPointToRay(touch.position);

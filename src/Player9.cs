@@ -105,7 +105,7 @@ public class  Player9 : MonoBehaviour
 				if (Input.GetTouch (i).tapCount == 1) 
 				{//as singsle tab
 
-					Touch touch = Input.touches[0];
+					Touch touch = Input.GetTouch(i);
 					Ray ray = Camera.main.ScreenPointToRay(touch.position);
 					RaycastHit hit;
 					

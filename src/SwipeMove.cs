@@ -17,13 +17,14 @@ public class SwipeMove : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+        detectSwipe();
         if (Input.GetKeyDown(KeyCode.RightArrow))
         {
-            swipeLeft();
+            swipeRight();
         }
         if (Input.GetKeyDown(KeyCode.LeftArrow))
         {
-            swipeRight();
+            swipeLeft();
         }
 	}
 
@@ -31,7 +32,7 @@ public class SwipeMove : MonoBehaviour {
     /// Each touch fires at most one swipe. hasSwiped blocks repeats until Ended resets it. A swipe
     /// counts only past 100 pixels of travel, and only when horizontal travel exceeds vertical.
     /// </summary>
-    private void FixedUpdate () {
+    private void detectSwipe () {
         foreach (Touch touch in Input.touches) {
             if (touch.phase == TouchPhase.Began) {
                 initialTouch = touch;

@@ -101,7 +101,7 @@ public class Tab_count : MonoBehaviour {
 				if (Input.GetTouch (i).tapCount == 1) 
 				{//as singsle tab
 					
-					Touch touch = Input.touches[0];
+					Touch touch = Input.GetTouch(i);
 					Ray ray = Camera.main.ScreenPointToRay(touch.position);
 					RaycastHit hit;
 					

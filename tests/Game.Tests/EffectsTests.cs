@@ -75,9 +75,18 @@ public class EffectsTests : Scene
 
 		body.velocity = new Vector3();
 		PressAndRun(KeyCode.RightArrow);
-		Assert.Equal(-200 * Host.FrameSeconds, body.velocity.x, 4);
+		Assert.Equal(200 * Host.FrameSeconds, body.velocity.x, 4);
 		PressAndRun(KeyCode.LeftArrow);
 		Assert.Equal(0f, body.velocity.x, 4);
+
+		// A frame with no physics step (here: time frozen) still sees the touch begin.
+		Time.timeScale = 0;
+		Host.Touch(new Vector2(300, 400), TouchPhase.Began);
+		Host.Frame();
+		Time.timeScale = 1;
+		Host.Touch(new Vector2(150, 400), TouchPhase.Moved);
+		Host.Frame();
+		Assert.Equal(-200 * Host.FrameSeconds, body.velocity.x, 4);
 	}
 
 	static void Swipe(Vector2 from, params Vector2[] moves)

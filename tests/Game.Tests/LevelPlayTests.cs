@@ -190,6 +190,30 @@ public class LevelPlayTests : Scene
 		Assert.True(Force(2).x > 0);
 	}
 
+	[Fact]
+	public void ThreeRingLevelSkipsItsEmptyRingSlots()
+	{
+		Play(1);
+		player.Ring4 = player.Ring5 = null;
+		Ring(3).transform.position = new Vector3(1.5f, -1.5f, 0);
+		System.IO.StringWriter log = new System.IO.StringWriter();
+		System.IO.TextWriter console = System.Console.Out;
+		System.Console.SetOut(log);
+		try
+		{
+			Host.Tap(Button("button_onRelease", 0, -4));
+			Host.Press(KeyCode.Escape);
+			Host.Frame();
+		}
+		finally
+		{
+			System.Console.SetOut(console);
+		}
+		Assert.Equal("", log.ToString());
+		Assert.True(Force(3).x > 0);
+		Assert.Equal("Levels", Application.loadedLevelName);
+	}
+
 	/// <summary>The force that the last push gave the ring, read off its velocity, which is then cleared.</summary>
 	Vector3 Force(int ring)
 	{
@@ -238,6 +262,9 @@ public class LevelPlayTests : Scene
 		Assert.Equal(2, PlayerPrefs.GetInt("TapCount"));
 		Assert.Equal("Tap: 2", Counter().tap_count.text);
 		Assert.False(Counter().tryAgain_window.activeSelf);
+		Host.Touch(new Vector2(10, 10), TouchPhase.Stationary);
+		TapAndRun(button);
+		Assert.Equal(3, PlayerPrefs.GetInt("TapCount"));
 
 		NewScene();
 		Play(22, 5);
