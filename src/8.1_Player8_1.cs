@@ -279,6 +279,31 @@ public class Player8_1 : MonoBehaviour {
 			
 		}
 		
+		// Space stands in for the press button but pushes no rings.
+		if(Input.GetKeyDown(KeyCode.Space)) {
+			
+			
+			
+			bubble_press.Play ();
+			Bubbles.Play();
+			
+			
+			
+			pressed.SetActive(true);
+			
+		}
+		
+
+		
+		if(Input.GetKeyUp(KeyCode.Space)){
+			
+			
+			Bubbles.Stop();
+
+			pressed.SetActive(false);
+			
+		}
+		
 		
 		
 	}
@@ -483,30 +508,6 @@ public class Player8_1 : MonoBehaviour {
 			
 		}
 		
-		// Space stands in for the press button but pushes no rings.
-		if(Input.GetKeyDown(KeyCode.Space)) {
-			
-			
-			
-			bubble_press.Play ();
-			Bubbles.Play();
-			
-			
-			
-			pressed.SetActive(true);
-			
-		}
-		
-
-		
-		if(Input.GetKeyUp(KeyCode.Space)){
-			
-			
-			Bubbles.Stop();
-
-			pressed.SetActive(false);
-			
-		}
 		
 		
 		

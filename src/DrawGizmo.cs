@@ -21,6 +21,6 @@ public class DrawGizmo : MonoBehaviour
 	/// </summary>
 	void OnDrawGizmos()
 	{        
-        Gizmos.DrawCube(transform.localPosition, new Vector3(cubeSize, cubeSize, cubeSize));
+        Gizmos.DrawCube(transform.position, new Vector3(cubeSize, cubeSize, cubeSize));
  	}
 }

@@ -293,6 +293,19 @@ public class Player8 : MonoBehaviour {
 
 	
 
+		if(Input.GetKeyDown(KeyCode.Space)) {
+			
+			
+			
+			bubble_press.Play ();
+			Bubbles.Play();
+			
+			
+			
+			pressed.SetActive(true);
+			
+		}
+		
 			if(Input.GetKeyUp(KeyCode.Space)){
 			
 			
@@ -492,18 +505,6 @@ public class Player8 : MonoBehaviour {
 			
 		}
 
-		if(Input.GetKeyDown(KeyCode.Space)) {
-			
-			
-			
-			bubble_press.Play ();
-			Bubbles.Play();
-			
-			
-			
-			pressed.SetActive(true);
-			
-		}
 		
 		if(Input.GetKeyUp(KeyCode.Space)){
 			

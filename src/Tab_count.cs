@@ -59,7 +59,7 @@ public class Tab_count : MonoBehaviour {
 			
 			// Time_left cycles from 2 down to 0 and back to 2. With limits of 10 or fewer, the tap
 			// text is dark blue above 1 and red-orange below 1, so it blinks.
-			if(Time_left > 0)
+			if(Time_left > 0 && Event.current.type == EventType.Repaint)
 			{
 				Time_left -= Time.deltaTime;
 			}
@@ -159,9 +159,12 @@ public class Tab_count : MonoBehaviour {
 			}
 		}
 		
-		if(Input.GetKeyDown("space"))
+		if(Input.GetKeyDown("space") && PlayerPrefs.GetInt("PlayingNow") > 5 && PlayerPrefs.GetInt("PlayingNow") <= 20)
 		{
-			MaxTapCount--;
+			if(MaxTapCount > 0)
+			{
+				MaxTapCount--;
+			}
 			if(MaxTapCount == 0)
 			{
 				show_tryAgain();

@@ -17,7 +17,7 @@ public class collision_detection : MonoBehaviour {
 		Debug.Log ("Particle collider");
 		}
 
-	void OnCollisionTrriger(Collision collision) {
+	void OnCollisionEnter(Collision collision) {
 		
 		Debug.Log ("collision "+ collision.gameObject.name);
 		

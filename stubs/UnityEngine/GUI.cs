@@ -9,6 +9,16 @@ namespace UnityEngine
 
 	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
 
+	public enum EventType { Repaint }
+
+	/// <summary>The GUI event of the OnGUI pass: the stand-in runs one pass a frame, the repaint.</summary>
+	public class Event
+	{
+		public static Event current { get; } = new Event();
+
+		public EventType type { get { return EventType.Repaint; } }
+	}
+
 	public class GUIStyleState
 	{
 		public Color textColor;

@@ -186,12 +186,6 @@ namespace UnityEngine
 		public Vector3 position;
 		public Vector3 localScale = new Vector3(1, 1, 1);
 
-		public Vector3 localPosition
-		{
-			get { return position; }
-			set { position = value; }
-		}
-
 		public void Translate(Vector3 translation)
 		{
 			position = position + translation;
