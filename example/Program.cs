@@ -106,8 +106,10 @@ static class Program
 				Player player = Add<Player>(go);
 				player.Level = 1;
 				player.Next_level_ui = Button("Next", 0, 4);
-				float[] x = { -2.5f, -1.5f, 1.5f, 2.5f, -0.5f };
-				for (int i = 1; i <= 5; i++)
+				// Level 1 has three rings: the Ring4 and Ring5 slots stay empty, as in its scene.
+				player.Ring4 = player.Ring5 = null;
+				float[] x = { -2.5f, -1.5f, 1.5f };
+				for (int i = 1; i <= 3; i++)
 				{
 					GameObject ring = Field<GameObject>(player, "Ring" + i);
 					ring.AddComponent<Rigidbody>();
