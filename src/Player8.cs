@@ -325,16 +325,14 @@ public class Player8 : MonoBehaviour {
 		
 		
 		
-		// Local names do not match the keys: Complete_2 holds Complete_1, Complete_4 holds
-		// Complete_2, and so on. Use the key strings when reading.
-		int Complete_2 = PlayerPrefs.GetInt ("Complete_1");
-		int Complete_4 = PlayerPrefs.GetInt ("Complete_2");
-		int Complete_5 = PlayerPrefs.GetInt ("Complete_3");
-		int Complete_7 = PlayerPrefs.GetInt ("Complete_4");
-		int Complete_3 = PlayerPrefs.GetInt ("Complete_5");
-		int Complete_6 = PlayerPrefs.GetInt ("Complete_6");
-		int Complete_8 = PlayerPrefs.GetInt ("Complete_7");
-		int Complete_9 = PlayerPrefs.GetInt ("Complete_8");
+		int ring_complete_1 = PlayerPrefs.GetInt ("Complete_1");
+		int ring_complete_2 = PlayerPrefs.GetInt ("Complete_2");
+		int ring_complete_3 = PlayerPrefs.GetInt ("Complete_3");
+		int ring_complete_4 = PlayerPrefs.GetInt ("Complete_4");
+		int ring_complete_5 = PlayerPrefs.GetInt ("Complete_5");
+		int ring_complete_6 = PlayerPrefs.GetInt ("Complete_6");
+		int ring_complete_7 = PlayerPrefs.GetInt ("Complete_7");
+		int ring_complete_8 = PlayerPrefs.GetInt ("Complete_8");
 		
 		
 		// Level is set in the inspector; levels 1 to 3 need three rings done and levels 4 to 8
@@ -343,7 +341,7 @@ public class Player8 : MonoBehaviour {
 			
 		case 1:
 
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0){
 
 				
 				
@@ -361,7 +359,7 @@ public class Player8 : MonoBehaviour {
 						
 		case 2:
 
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0){
 
 				
 				
@@ -383,7 +381,7 @@ public class Player8 : MonoBehaviour {
 
 	case 3:
 				
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0){
 				
 				
 				
@@ -400,7 +398,7 @@ public class Player8 : MonoBehaviour {
 
 	case 4:
 
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 &&  Complete_7 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 &&  ring_complete_4 > 0){
 				
 				
 		
@@ -418,7 +416,7 @@ public class Player8 : MonoBehaviour {
 			
 		case 5:
 
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 && Complete_7 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0){
 				
 				
 			
@@ -442,7 +440,7 @@ public class Player8 : MonoBehaviour {
 		
 		case 6:
 
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 && Complete_7 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0){
 				
 				
 				
@@ -461,7 +459,7 @@ public class Player8 : MonoBehaviour {
 			
 		case 7:
 
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 && Complete_7 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0){
 				
 				
 			
@@ -483,7 +481,7 @@ public class Player8 : MonoBehaviour {
 
 		case 8:
 
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 && Complete_7 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0){
 				
 				
 				
@@ -535,14 +533,14 @@ public class Player8 : MonoBehaviour {
 	/// </summary>
 	public void jump(){
 		
-		int Complete_2 = PlayerPrefs.GetInt ("Complete_1");
-		int Complete_4 = PlayerPrefs.GetInt ("Complete_2");
-		int Complete_5 = PlayerPrefs.GetInt ("Complete_3");
-		int Complete_7 = PlayerPrefs.GetInt ("Complete_4");
-		int Complete_3 = PlayerPrefs.GetInt ("Complete_5");
-		int Complete_6 = PlayerPrefs.GetInt ("Complete_6");
-		int Complete_8 = PlayerPrefs.GetInt ("Complete_7");
-		int Complete_9 = PlayerPrefs.GetInt ("Complete_8");	
+		int ring_complete_1 = PlayerPrefs.GetInt ("Complete_1");
+		int ring_complete_2 = PlayerPrefs.GetInt ("Complete_2");
+		int ring_complete_3 = PlayerPrefs.GetInt ("Complete_3");
+		int ring_complete_4 = PlayerPrefs.GetInt ("Complete_4");
+		int ring_complete_5 = PlayerPrefs.GetInt ("Complete_5");
+		int ring_complete_6 = PlayerPrefs.GetInt ("Complete_6");
+		int ring_complete_7 = PlayerPrefs.GetInt ("Complete_7");
+		int ring_complete_8 = PlayerPrefs.GetInt ("Complete_8");	
 		
 		if(vibration == true){
 			
@@ -552,8 +550,7 @@ public class Player8 : MonoBehaviour {
 			
 		}
 
-	// Complete_2 holds the key "Complete_1", so it gates Ring1.
-	if(Complete_2 == 0){
+	if(ring_complete_1 == 0){
 
 			Ring1.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
 			
@@ -564,7 +561,7 @@ public class Player8 : MonoBehaviour {
 
 	
 
-	if(Complete_4 == 0){
+	if(ring_complete_2 == 0){
 
 			Ring2.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
 			
@@ -575,7 +572,7 @@ public class Player8 : MonoBehaviour {
 
 	
 
-	if(Complete_5 == 0){
+	if(ring_complete_3 == 0){
 
 			Ring3.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
 			
@@ -585,7 +582,7 @@ public class Player8 : MonoBehaviour {
 
 
 	
-	if(Complete_7 == 0){
+	if(ring_complete_4 == 0){
 
 			Ring4.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
 			

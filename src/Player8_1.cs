@@ -313,16 +313,14 @@ public class Player8_1 : MonoBehaviour {
 	void FixedUpdate () {
 		
 		
-		// Local names do not match the keys; Complete_3 and Complete_6 hold keys Complete_5 and
-		// Complete_6, which gate rings five and six.
-		int Complete_2 = PlayerPrefs.GetInt ("Complete_1");
-		int Complete_4 = PlayerPrefs.GetInt ("Complete_2");
-		int Complete_5 = PlayerPrefs.GetInt ("Complete_3");
-		int Complete_7 = PlayerPrefs.GetInt ("Complete_4");
-		int Complete_3 = PlayerPrefs.GetInt ("Complete_5");
-		int Complete_6 = PlayerPrefs.GetInt ("Complete_6");
-		int Complete_8 = PlayerPrefs.GetInt ("Complete_7");
-		int Complete_9 = PlayerPrefs.GetInt ("Complete_8");
+		int ring_complete_1 = PlayerPrefs.GetInt ("Complete_1");
+		int ring_complete_2 = PlayerPrefs.GetInt ("Complete_2");
+		int ring_complete_3 = PlayerPrefs.GetInt ("Complete_3");
+		int ring_complete_4 = PlayerPrefs.GetInt ("Complete_4");
+		int ring_complete_5 = PlayerPrefs.GetInt ("Complete_5");
+		int ring_complete_6 = PlayerPrefs.GetInt ("Complete_6");
+		int ring_complete_7 = PlayerPrefs.GetInt ("Complete_7");
+		int ring_complete_8 = PlayerPrefs.GetInt ("Complete_8");
 		
 		
 		// Levels 1 to 3 need three rings, 4 to 8 need four, and 9 needs all six.
@@ -330,7 +328,7 @@ public class Player8_1 : MonoBehaviour {
 			
 		case 1:
 			
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0){
 				
 				
 				
@@ -347,7 +345,7 @@ public class Player8_1 : MonoBehaviour {
 			
 		case 2:
 			
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0){
 				
 				
 				
@@ -367,7 +365,7 @@ public class Player8_1 : MonoBehaviour {
 			
 		case 3:
 			
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0){
 				
 				
 				
@@ -383,7 +381,7 @@ public class Player8_1 : MonoBehaviour {
 			
 		case 4:
 			
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 &&  Complete_7 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 &&  ring_complete_4 > 0){
 				
 				
 				
@@ -401,7 +399,7 @@ public class Player8_1 : MonoBehaviour {
 			
 		case 5:
 			
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 && Complete_7 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0){
 				
 				
 				
@@ -423,7 +421,7 @@ public class Player8_1 : MonoBehaviour {
 			
 		case 6:
 			
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 && Complete_7 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0){
 				
 				
 				
@@ -443,7 +441,7 @@ public class Player8_1 : MonoBehaviour {
 			
 		case 7:
 			
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 && Complete_7 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0){
 				
 				
 				
@@ -463,7 +461,7 @@ public class Player8_1 : MonoBehaviour {
 			
 		case 8:
 			
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 && Complete_7 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0){
 				
 				
 				
@@ -485,7 +483,7 @@ public class Player8_1 : MonoBehaviour {
 
 
 			// Only Level 9 checks rings five and six.
-			if(Complete_2 > 0 && Complete_4 > 0 && Complete_5 > 0 && Complete_7 > 0 && Complete_3 > 0 &&Complete_6 > 0){
+			if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0 && ring_complete_5 > 0 &&ring_complete_6 > 0){
 				
 				
 				
@@ -528,14 +526,14 @@ public class Player8_1 : MonoBehaviour {
 	
 	public void jump(){
 		
-		int Complete_2 = PlayerPrefs.GetInt ("Complete_1");
-		int Complete_4 = PlayerPrefs.GetInt ("Complete_2");
-		int Complete_5 = PlayerPrefs.GetInt ("Complete_3");
-		int Complete_7 = PlayerPrefs.GetInt ("Complete_4");
-		int Complete_3 = PlayerPrefs.GetInt ("Complete_5");
-		int Complete_6 = PlayerPrefs.GetInt ("Complete_6");
-		int Complete_8 = PlayerPrefs.GetInt ("Complete_7");
-		int Complete_9 = PlayerPrefs.GetInt ("Complete_8");
+		int ring_complete_1 = PlayerPrefs.GetInt ("Complete_1");
+		int ring_complete_2 = PlayerPrefs.GetInt ("Complete_2");
+		int ring_complete_3 = PlayerPrefs.GetInt ("Complete_3");
+		int ring_complete_4 = PlayerPrefs.GetInt ("Complete_4");
+		int ring_complete_5 = PlayerPrefs.GetInt ("Complete_5");
+		int ring_complete_6 = PlayerPrefs.GetInt ("Complete_6");
+		int ring_complete_7 = PlayerPrefs.GetInt ("Complete_7");
+		int ring_complete_8 = PlayerPrefs.GetInt ("Complete_8");
 		
 		if(vibration == true){
 			
@@ -545,7 +543,7 @@ public class Player8_1 : MonoBehaviour {
 			
 		}
 		
-		if(Complete_2 == 0){
+		if(ring_complete_1 == 0){
 			
 			Ring1.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
 			
@@ -556,7 +554,7 @@ public class Player8_1 : MonoBehaviour {
 		
 		
 		
-		if(Complete_4 == 0){
+		if(ring_complete_2 == 0){
 			
 			Ring2.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
 			
@@ -567,7 +565,7 @@ public class Player8_1 : MonoBehaviour {
 		
 		
 		
-		if(Complete_5 == 0){
+		if(ring_complete_3 == 0){
 			
 			Ring3.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
 			
@@ -577,22 +575,21 @@ public class Player8_1 : MonoBehaviour {
 		
 		
 		
-		if(Complete_7 == 0){
+		if(ring_complete_4 == 0){
 			
 			Ring4.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
 			
 			
 		}
 		
-		// Complete_3 holds the key "Complete_5", so it gates Ring5.
-		if(Complete_3 == 0){
+		if(ring_complete_5 == 0){
 			
 			Ring5.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
 			
 			
 		}
 
-		if(Complete_6 == 0){
+		if(ring_complete_6 == 0){
 			
 			Ring6.GetComponent <Rigidbody>().AddForce(new Vector2(Random.Range (-50f,50f),up_force));
 			
