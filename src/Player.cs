@@ -406,11 +406,11 @@ void PositionCheckRing5 () {
 	/// </summary>
 	void FixedUpdate () {
 		
-		int level_1 = PlayerPrefs.GetInt("Complete_1");
-		int level_2 = PlayerPrefs.GetInt("Complete_2");
-		int level_3 = PlayerPrefs.GetInt("Complete_3");
-		int level_4 = PlayerPrefs.GetInt("Complete_4");
-		int level_5 = PlayerPrefs.GetInt("Complete_5");
+		int ring_complete_1 = PlayerPrefs.GetInt("Complete_1");
+		int ring_complete_2 = PlayerPrefs.GetInt("Complete_2");
+		int ring_complete_3 = PlayerPrefs.GetInt("Complete_3");
+		int ring_complete_4 = PlayerPrefs.GetInt("Complete_4");
+		int ring_complete_5 = PlayerPrefs.GetInt("Complete_5");
 		
 		switch(Level)
 			{
@@ -422,7 +422,7 @@ void PositionCheckRing5 () {
 				case 22:
 				case 23:
 					
-					if(level_1 > 0 && level_2 > 0 && level_3 > 0)
+					if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0)
 					{
 					Invoke("check_level_complete",2);
 					}
@@ -446,7 +446,7 @@ void PositionCheckRing5 () {
 				case 29:
 				case 30:
 					
-					if(level_1 > 0 && level_2 > 0 && level_3 > 0 && level_4 > 0)
+					if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0)
 					{
 					Invoke("check_level_complete",2);
 					}
@@ -455,7 +455,7 @@ void PositionCheckRing5 () {
 				case 14:
 				case 15:
 					
-					if(level_1 > 0 && level_2 > 0 && level_3 > 0 && level_4 > 0 && level_5 > 0)
+					if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0 && ring_complete_5 > 0)
 					{
 					Invoke("check_level_complete",2);
 					}
@@ -467,7 +467,7 @@ void PositionCheckRing5 () {
 				case 19:
 				case 20:
 					
-					if(level_1 > 0 && level_2 > 0 && level_3 > 0 && level_4 > 0)
+					if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0)
 					{
 					Invoke("check_level_complete",2);
 					}
@@ -483,11 +483,11 @@ void PositionCheckRing5 () {
 	/// </summary>
 	void check_level_complete(){
 		
-		int level_1 = PlayerPrefs.GetInt("Complete_1");
-		int level_2 = PlayerPrefs.GetInt("Complete_2");
-		int level_3 = PlayerPrefs.GetInt("Complete_3");
-		int level_4 = PlayerPrefs.GetInt("Complete_4");
-		int level_5 = PlayerPrefs.GetInt("Complete_5");
+		int ring_complete_1 = PlayerPrefs.GetInt("Complete_1");
+		int ring_complete_2 = PlayerPrefs.GetInt("Complete_2");
+		int ring_complete_3 = PlayerPrefs.GetInt("Complete_3");
+		int ring_complete_4 = PlayerPrefs.GetInt("Complete_4");
+		int ring_complete_5 = PlayerPrefs.GetInt("Complete_5");
 		
 		switch(Level)
 			{
@@ -499,7 +499,7 @@ void PositionCheckRing5 () {
 				case 22:
 				case 23:
 					
-					if(level_1 > 0 && level_2 > 0 && level_3 > 0)
+					if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0)
 					{
 						Invoke("check_level_complete_again", 1);
 					}
@@ -523,7 +523,7 @@ void PositionCheckRing5 () {
 				case 29:
 				case 30:
 					
-					if(level_1 > 0 && level_2 > 0 && level_3 > 0 && level_4 > 0)
+					if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0)
 					{
 						Invoke("check_level_complete_again", 1);
 					}
@@ -532,7 +532,7 @@ void PositionCheckRing5 () {
 				case 14:
 				case 15:
 					
-					if(level_1 > 0 && level_2 > 0 && level_3 > 0 && level_4 > 0 && level_5 > 0)
+					if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0 && ring_complete_5 > 0)
 					{
 						Invoke("check_level_complete_again", 1);
 					}
@@ -544,7 +544,7 @@ void PositionCheckRing5 () {
 				case 19:
 				case 20:
 					
-					if(level_1 > 0 && level_2 > 0 && level_3 > 0 && level_4 > 0 )
+					if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0 && ring_complete_4 > 0 )
 					{
 						Invoke("check_level_complete_again", 1);
 					}
@@ -555,15 +555,15 @@ void PositionCheckRing5 () {
 	
 	void check_level_complete_again(){
 		
-		int level_1 = PlayerPrefs.GetInt("Complete_1");
-		int level_2 = PlayerPrefs.GetInt("Complete_2");
-		int level_3 = PlayerPrefs.GetInt("Complete_3");
-		int level_4 = PlayerPrefs.GetInt("Complete_4");
-		int level_5 = PlayerPrefs.GetInt("Complete_5");
+		int ring_complete_1 = PlayerPrefs.GetInt("Complete_1");
+		int ring_complete_2 = PlayerPrefs.GetInt("Complete_2");
+		int ring_complete_3 = PlayerPrefs.GetInt("Complete_3");
+		int ring_complete_4 = PlayerPrefs.GetInt("Complete_4");
+		int ring_complete_5 = PlayerPrefs.GetInt("Complete_5");
 		
 		// Only the first three rings are rechecked here. The count for the level was confirmed one
 		// second earlier.
-		if(level_1 > 0 && level_2 > 0 && level_3 > 0)
+		if(ring_complete_1 > 0 && ring_complete_2 > 0 && ring_complete_3 > 0)
 					{
 						switch(Level)
 						{

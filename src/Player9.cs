@@ -245,20 +245,20 @@ public class  Player9 : MonoBehaviour
 	void FixedUpdate()
 	{
 
-		int ring1 = PlayerPrefs.GetInt("Complete_1");
-		int ring2 = PlayerPrefs.GetInt("Complete_2");
-		int ring3 = PlayerPrefs.GetInt("Complete_3");
-		int ring4 = PlayerPrefs.GetInt("Complete_4");
-		int ring5 = PlayerPrefs.GetInt("Complete_5");
-		int ring6 = PlayerPrefs.GetInt("Complete_6");
-		int ring7 = PlayerPrefs.GetInt("Complete_7");
-		int ring8 = PlayerPrefs.GetInt("Complete_8");
-		int ring9 = PlayerPrefs.GetInt("Complete_9");
+		int ring_complete_1 = PlayerPrefs.GetInt("Complete_1");
+		int ring_complete_2 = PlayerPrefs.GetInt("Complete_2");
+		int ring_complete_3 = PlayerPrefs.GetInt("Complete_3");
+		int ring_complete_4 = PlayerPrefs.GetInt("Complete_4");
+		int ring_complete_5 = PlayerPrefs.GetInt("Complete_5");
+		int ring_complete_6 = PlayerPrefs.GetInt("Complete_6");
+		int ring_complete_7 = PlayerPrefs.GetInt("Complete_7");
+		int ring_complete_8 = PlayerPrefs.GetInt("Complete_8");
+		int ring_complete_9 = PlayerPrefs.GetInt("Complete_9");
 
-		Debug.Log(ring1+""+ring2+""+ring3+""+ring4+""+ring5+""+ring6+""+ring7+""+ring8+""+ring9);
+		Debug.Log(ring_complete_1+""+ring_complete_2+""+ring_complete_3+""+ring_complete_4+""+ring_complete_5+""+ring_complete_6+""+ring_complete_7+""+ring_complete_8+""+ring_complete_9);
 
 		// This is checked every physics step. The panel is only ever shown here, never hidden.
-		if(ring1 >0 && ring2 >0 &&ring3 >0 &&ring4 >0 &&ring5 >0 &&ring6 >0 &&ring7 >0 &&ring8 >0 && ring9>0)
+		if(ring_complete_1 >0 && ring_complete_2 >0 &&ring_complete_3 >0 &&ring_complete_4 >0 &&ring_complete_5 >0 &&ring_complete_6 >0 &&ring_complete_7 >0 &&ring_complete_8 >0 && ring_complete_9>0)
 		{
 			Next_level_ui.SetActive(true);
 		}
@@ -271,54 +271,54 @@ public class  Player9 : MonoBehaviour
 	/// </summary>
 	public void jump()
 	{
-		int ring1 = PlayerPrefs.GetInt("Complete_1");
-		int ring2 = PlayerPrefs.GetInt("Complete_2");
-		int ring3 = PlayerPrefs.GetInt("Complete_3");
-		int ring4 = PlayerPrefs.GetInt("Complete_4");
-		int ring5 = PlayerPrefs.GetInt("Complete_5");
-		int ring6 = PlayerPrefs.GetInt("Complete_6");
-		int ring7 = PlayerPrefs.GetInt("Complete_7");
-		int ring8 = PlayerPrefs.GetInt("Complete_8");
-		int ring9 = PlayerPrefs.GetInt("Complete_9");
+		int ring_complete_1 = PlayerPrefs.GetInt("Complete_1");
+		int ring_complete_2 = PlayerPrefs.GetInt("Complete_2");
+		int ring_complete_3 = PlayerPrefs.GetInt("Complete_3");
+		int ring_complete_4 = PlayerPrefs.GetInt("Complete_4");
+		int ring_complete_5 = PlayerPrefs.GetInt("Complete_5");
+		int ring_complete_6 = PlayerPrefs.GetInt("Complete_6");
+		int ring_complete_7 = PlayerPrefs.GetInt("Complete_7");
+		int ring_complete_8 = PlayerPrefs.GetInt("Complete_8");
+		int ring_complete_9 = PlayerPrefs.GetInt("Complete_9");
 
 		if(vibration == true)
 		{
 			Handheld.Vibrate();
 		}
 
-		if(ring1 == 0){
+		if(ring_complete_1 == 0){
 			Ring1.GetComponent<Rigidbody>().AddForce(new Vector2( UnityEngine.Random.Range(-50.0f, 50.0f) , up_force));
 		}
 
-		if(ring2 == 0){
+		if(ring_complete_2 == 0){
 			Ring2.GetComponent<Rigidbody>().AddForce(new Vector2( UnityEngine.Random.Range(-50.0f, 50.0f) , up_force));
 		}
 
-		if(ring3 == 0){
+		if(ring_complete_3 == 0){
 			Ring3.GetComponent<Rigidbody>().AddForce(new Vector2( UnityEngine.Random.Range(-50.0f, 50.0f) , up_force));
 		}
 
-		if(ring4 == 0){
+		if(ring_complete_4 == 0){
 			Ring4.GetComponent<Rigidbody>().AddForce(new Vector2( UnityEngine.Random.Range(-50.0f, 50.0f) , up_force));
 		}
 
-		if(ring5 == 0){
+		if(ring_complete_5 == 0){
 			Ring5.GetComponent<Rigidbody>().AddForce(new Vector2( UnityEngine.Random.Range(-50.0f, 50.0f) , up_force));
 		}
 
-		if(ring6 == 0){
+		if(ring_complete_6 == 0){
 			Ring6.GetComponent<Rigidbody>().AddForce(new Vector2( UnityEngine.Random.Range(-50.0f, 50.0f) , up_force));
 		}
 
-		if(ring7 == 0){
+		if(ring_complete_7 == 0){
 			Ring7.GetComponent<Rigidbody>().AddForce(new Vector2( UnityEngine.Random.Range(-50.0f, 50.0f) , up_force));
 		}
 
-		if(ring8 == 0){
+		if(ring_complete_8 == 0){
 			Ring8.GetComponent<Rigidbody>().AddForce(new Vector2( UnityEngine.Random.Range(-50.0f, 50.0f) , up_force));
 		}
 
-		if(ring9 == 0){
+		if(ring_complete_9 == 0){
 			Ring9.GetComponent<Rigidbody>().AddForce(new Vector2( UnityEngine.Random.Range(-50.0f, 50.0f) , up_force));
 		}
 	}
