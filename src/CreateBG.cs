@@ -7,7 +7,7 @@ public class CreateBG : MonoBehaviour {
 	void Start () 
 	{
 		// One BG copy per start, placed where the prefab stores its transform.
-		GameObject bg=Instantiate(BG) as GameObject;
+		Instantiate(BG);
 	}
 
 	void Update () {

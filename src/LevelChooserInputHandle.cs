@@ -18,7 +18,7 @@ public class LevelChooserInputHandle : MonoBehaviour {
 		for(int i = 0; i < Input.touchCount; i++) 
 		{
 			// A zero direction hits any 2D collider under the touch, which opens LaveStatus.
-			RaycastHit2D hit = Physics2D.Raycast((Vector2)Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position), Vector2.zero); 
+			RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position), Vector2.zero); 
 			if (hit.collider != null) 
 			{
 				

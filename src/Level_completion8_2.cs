@@ -30,7 +30,7 @@ public class Level_completion8_2 : MonoBehaviour {
 	void OnTriggerEnter (Collider other)
 	{
 		// Logs every collider name that enters, including ones that match no branch.
-		Debug.Log ("On triger Enters "+other.gameObject.name.ToString());
+		Debug.Log ("On triger Enters "+other.gameObject.name);
 		if (other.gameObject.name == "Ring1_box_collider3") {
 			PlayerPrefs.SetInt ("Complete_3", 1);
 			score_pluse_200.SetActive (true);

@@ -20,8 +20,7 @@ public class Level_completionGreen: MonoBehaviour {
 	void OnTriggerEnter (Collider other)
 	{
 		// Matches the ring object's own name, not a child collider name as the numbered zones do.
-		string val = other.gameObject.name;
-		switch (val) {
+		switch (other.gameObject.name) {
 		case "Ring1":
 			PlayerPrefs.SetInt ("Ring1_inside", 1);
 			PlayerPrefs.Save ();
@@ -67,8 +66,7 @@ public class Level_completionGreen: MonoBehaviour {
 	/// Exit mirrors entry: the inside or Complete flag goes back to 0.
 	/// </summary>
 	void OnTriggerExit (Collider other){
-		string val = other.gameObject.name;
-		switch (val) {
+		switch (other.gameObject.name) {
 		case "Ring1":
 			PlayerPrefs.SetInt ("Ring1_inside", 0);
 			PlayerPrefs.Save ();

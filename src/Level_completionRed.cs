@@ -18,8 +18,7 @@ public class Level_completionRed: MonoBehaviour {
 	}
 	void OnTriggerEnter (Collider other)
 	{
-		string val = other.gameObject.name;
-		switch (val) {
+		switch (other.gameObject.name) {
 		case "Ring3":
 			PlayerPrefs.SetInt ("Ring3_inside", 1);
 			PlayerPrefs.Save ();
@@ -64,8 +63,7 @@ public class Level_completionRed: MonoBehaviour {
 	/// Each exit case clears the key that its entry case set.
 	/// </summary>
 	void OnTriggerExit (Collider other){
-		string val = other.gameObject.name;
-		switch (val) {
+		switch (other.gameObject.name) {
 		case "Ring3":
 			PlayerPrefs.SetInt ("Ring3_inside", 0);
 			PlayerPrefs.Save ();

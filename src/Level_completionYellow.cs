@@ -19,8 +19,7 @@ public class Level_completionYellow: MonoBehaviour {
 	void OnTriggerEnter (Collider other)
 	{
 		// Names outside the switch are ignored on entry and on exit.
-		string val = other.gameObject.name;
-		switch (val) {
+		switch (other.gameObject.name) {
 		case "Ring1":
 			PlayerPrefs.SetInt ("Ring1_inside", 1);
 			PlayerPrefs.Save ();
@@ -62,8 +61,7 @@ public class Level_completionYellow: MonoBehaviour {
 	/// Exit resets the same key entry set, so flags match which rings are still in the zone.
 	/// </summary>
 	void OnTriggerExit (Collider other){
-		string val = other.gameObject.name;
-		switch (val) {
+		switch (other.gameObject.name) {
 		case "Ring1":
 			PlayerPrefs.SetInt ("Ring1_inside", 0);
 			PlayerPrefs.Save ();

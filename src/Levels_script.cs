@@ -416,8 +416,7 @@ public class Levels_script : MonoBehaviour {
 			Touch	touch = Input.GetTouch(i);
 			if(touch.phase == TouchPhase.Began){
 				if(Input.GetTouch(i).tapCount == 1){
-					Touch touch_begin = Input.GetTouch(i);
-					Ray	ray	=	Camera.main.ScreenPointToRay(touch_begin.position);
+					Ray	ray	=	Camera.main.ScreenPointToRay(touch.position);
 					RaycastHit hit;
 					// A hit needs a collider within 100 units of the camera. The name of the hit
 					// object selects the action.
@@ -680,8 +679,7 @@ public class Levels_script : MonoBehaviour {
 							// Scene names follow "loading <N>", so level 4 gives "loading 4", and
 							// a scene with that exact name must be in the build. If no level was
 							// tapped yet, the name is "loading 0".
-							string Level = "loading "+level_button_click;
-							Application.LoadLevel(Level);
+							Application.LoadLevel("loading "+level_button_click);
 							break;
 
 						// Hides the panel, every per-level page and all big stars, so the next

@@ -28,8 +28,7 @@ public class Main_menu_script : MonoBehaviour {
 					
 
 					// Construct a ray from the current touch coordinates
-					Touch touch_begin = Input.GetTouch(i);
-					Ray	ray	=	Camera.main.ScreenPointToRay (touch_begin.position);
+					Ray	ray	=	Camera.main.ScreenPointToRay (touch.position);
 					RaycastHit Hit;
 					if (Physics.Raycast (ray, out Hit, 100.0f)){
 						

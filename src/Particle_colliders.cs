@@ -22,8 +22,6 @@ public class Particle_colliders : MonoBehaviour {
 		Rigidbody body = other.GetComponent<Rigidbody>();
 		if(body)
 		{
-			Vector3 direction = other.transform.position - transform.position;
-			direction = direction.normalized;
 			// The Vector2 converts to a Vector3 with z set to 0, so there is no push along z.
 			body.AddForce(new Vector2(Random.Range(-50f,50f), 250));
 			

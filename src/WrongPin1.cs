@@ -22,8 +22,7 @@ public class WrongPin1 : MonoBehaviour {
     void OnTriggerEnter(Collider other)
     {
         // Matching is by exact name, so instantiated rings named "Ring1(Clone)" fall through.
-        string name = other.gameObject.name;
-        switch (name)
+        switch (other.gameObject.name)
         {
             case "Ring1": break;
             case "Ring2": break;
@@ -34,8 +33,7 @@ public class WrongPin1 : MonoBehaviour {
     }
     void OnTriggerExit(Collider other)
     {
-        string name = other.gameObject.name;
-        switch (name)
+        switch (other.gameObject.name)
         {
             case "Ring5": 
                 break;

@@ -38,10 +38,10 @@ public class call_resize : MonoBehaviour {
 		float width = sr.sprite.bounds.size.x;
 		float height = sr.sprite.bounds.size.y;
 		
-		float worldScreenHeight = (float)(theCamera.orthographicSize * 2.0);
+		float worldScreenHeight = theCamera.orthographicSize * 2.0f;
 		// Example: orthographicSize 5 on a 480x800 screen gives a view 10 units high and 6 units
 		// wide.
-		float worldScreenWidth = (float)(worldScreenHeight / Screen.height * Screen.width);
+		float worldScreenWidth = worldScreenHeight / Screen.height * Screen.width;
 		
 		if (fitToScreenWidth != 0)
 		{

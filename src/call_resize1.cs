@@ -43,8 +43,8 @@ public class call_resize1 : MonoBehaviour {
 		float height = sr.sprite.bounds.size.y;
 		
 		// orthographicSize is half the view height in world units.
-		float worldScreenHeight = (float)(theCamera.orthographicSize * 2.0);
-		float worldScreenWidth = (float)(worldScreenHeight / Screen.height * Screen.width);
+		float worldScreenHeight = theCamera.orthographicSize * 2.0f;
+		float worldScreenWidth = worldScreenHeight / Screen.height * Screen.width;
 		
 		if (fitToScreenWidth != 0)
 		{
