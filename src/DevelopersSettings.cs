@@ -5,10 +5,10 @@ public class DevelopersSettings : MonoBehaviour {
 	
 	void Start () 
 	{
-	int a = PlayerPrefs.GetInt("Current_level");
+	int Current_level = PlayerPrefs.GetInt("Current_level");
 
 		// A missing key reads as 0, so the first run unlocks level 1.
-		if(a == 0)
+		if(Current_level == 0)
 		{
 			PlayerPrefs.SetInt("Current_level",1);
 			PlayerPrefs.Save();

@@ -36,8 +36,8 @@ public class LavelStatus : MonoBehaviour {
 
         // The "Levle" spelling must match wherever ratings are written. For example, LevelPressed
         // "3" reads "Levle3_start".
-        string var = "Levle"+LevelPressed + "_start";
-        int value = PlayerPrefs.GetInt(var);
+        string star_key = "Levle"+LevelPressed + "_start";
+        int value = PlayerPrefs.GetInt(star_key);
 
         // Stars add up: a rating of 2 shows stars one and two. Any other value, including a
         // missing key (0), hides all three.

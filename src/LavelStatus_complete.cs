@@ -31,8 +31,8 @@ public class LavelStatus_complete : MonoBehaviour {
     void Update () 
     {
 
-        string var = "Levle" + PlayerPrefs.GetInt("PlayingNow") + "_start";
-        int value = PlayerPrefs.GetInt(var);
+        string star_key = "Levle" + PlayerPrefs.GetInt("PlayingNow") + "_start";
+        int value = PlayerPrefs.GetInt(star_key);
 
         // There is no default case. A rating outside 1–3 leaves the stars as Start set them, all
         // hidden.

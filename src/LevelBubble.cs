@@ -62,8 +62,8 @@ public class LevelBubble : MonoBehaviour {
 		for(int i = 1 ; i <= CurrentLevel ; i++)
 		{
 
-					string var = "Levle" + level + "_start";
-					int value = PlayerPrefs.GetInt(var);
+					string star_key = "Levle" + level + "_start";
+					int value = PlayerPrefs.GetInt(star_key);
 					
 					// Only the sprite matching the rating is shown, so rating 2 shows star2 alone.
 					// LavelStatus instead adds stars up.

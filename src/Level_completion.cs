@@ -23,14 +23,14 @@ public class Level_completion : MonoBehaviour {
 
 	void InstansiateScoreAdd()
 	{
-		GameObject score1=Instantiate(ScoreAdd) as GameObject;
+		GameObject popup=Instantiate(ScoreAdd) as GameObject;
 		// Popups appear at this object's position, not the ring's.
-		score1.transform.position=transform.position;
+		popup.transform.position=transform.position;
 	}
 	void InstansiateScoreSubstrackt()
 	{
-		GameObject score2=Instantiate(ScoreSubstrack) as GameObject;
-		score2.transform.position=transform.position;
+		GameObject popup=Instantiate(ScoreSubstrack) as GameObject;
+		popup.transform.position=transform.position;
 	}
 
 	/// <summary>

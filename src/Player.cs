@@ -706,7 +706,7 @@ void PositionCheckRing5 () {
 		// TapCount is read only here and is not written by this class.
 		int taps = PlayerPrefs.GetInt("TapCount");
 		// Any reader of the stars must use this exact key string.
-		string star_1 = "Levle" + level + "_start";
+		string star_key = "Levle" + level + "_start";
 		int star_earned = 0;
 		
 		if(level <= 10)
@@ -764,19 +764,19 @@ void PositionCheckRing5 () {
 			{
 				case 1:
 					
-					PlayerPrefs.SetInt( star_1, 1);
+					PlayerPrefs.SetInt( star_key, 1);
 					PlayerPrefs.Save();
 				break;
 				
 				case 2:
 				
-					PlayerPrefs.SetInt( star_1, 2);
+					PlayerPrefs.SetInt( star_key, 2);
 					PlayerPrefs.Save();
 				break;
 				
 				case 3:
 				
-					PlayerPrefs.SetInt( star_1, 3);
+					PlayerPrefs.SetInt( star_key, 3);
 					PlayerPrefs.Save();
 				break;
 			}
@@ -784,7 +784,7 @@ void PositionCheckRing5 () {
 			// Overrides the result computed above, so levels 1-5 always store 3 stars.
 			if(PlayerPrefs.GetInt("PlayingNow") <= 5)
 			{
-				PlayerPrefs.SetInt( star_1, 3);
+				PlayerPrefs.SetInt( star_key, 3);
 				PlayerPrefs.Save();
 			}
 			

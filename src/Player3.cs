@@ -141,29 +141,29 @@ public class Player3 : MonoBehaviour {
 		
 		// Truncated to whole seconds; for example 75.6 gives 1 minute and 15 seconds, shown as
 		// "01:15".
-		int seconds2 =  (int)game_time %60;
-		int minutes2 = (int)game_time /60;
+		int seconds =  (int)game_time %60;
+		int minutes = (int)game_time /60;
 		
 		
-		string minuteString2 = string.Empty + minutes2;
-		string secondsString2 = string.Empty + seconds2;
+		string minuteString = string.Empty + minutes;
+		string secondsString = string.Empty + seconds;
 		
 		
 		
 		// Pads single digits so the display keeps the mm:ss width.
-		if(minutes2 < 10){
+		if(minutes < 10){
 			
-			minuteString2 = "0"+minutes2;
+			minuteString = "0"+minutes;
 			
 		}
 		
-		if(seconds2 < 10){
+		if(seconds < 10){
 			
-			secondsString2 = "0"+seconds2;
+			secondsString = "0"+seconds;
 		}
 		
 		
-		time_remains.text = minuteString2 + ":" + secondsString2;
+		time_remains.text = minuteString + ":" + secondsString;
 		
 		
 		
