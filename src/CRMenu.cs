@@ -32,7 +32,7 @@ public class crMenu
  /// <summary>
  /// Starts Closed, so OnGUI draws nothing until Activate.
  /// </summary>
- eSlideState slideState=0;
+ eSlideState slideState=eSlideState.Closed;
  
  
  GUISkin menuSkin;

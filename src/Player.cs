@@ -969,7 +969,7 @@ void ApplyRingFoce(GameObject Ring, int Position, int ButtonPressed)
 	float rightMin = -80f;
 	float rightMax = -50f;
 	
-	Vector2 Fore_properties = new Vector2(0, 0);
+	Vector2 Fore_properties = Vector2.zero;
 	
 	if(ButtonPressed == 0)
 	{

@@ -4,7 +4,7 @@ using System.Collections;
 [AddComponentMenu ("MenuPackage/Load Level With Blinking Texture")]
 public class loadingLevelWithBlink : MonoBehaviour 
 {
-	Color c = new Color(1.0f,1.0f,1.0f,1.0f);
+	Color c = Color.white;
 	public float speed;
 	bool firstTime;
 
