@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 12: tilt gravity, pulls, particle pushes, swipes, fish and self-destruction.</summary>
+/// <summary>Tilt gravity, pulls, particle pushes, swipes, fish and self-destruction.</summary>
 public class EffectsTests : Scene
 {
 	static Rigidbody Body(string name, float x, float y)

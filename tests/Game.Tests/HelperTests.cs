@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 13: the scene helpers.</summary>
+/// <summary>The scene helpers.</summary>
 public class HelperTests : Scene
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 5: the level chooser with 2D level bubbles.</summary>
+/// <summary>The level chooser with 2D level bubbles.</summary>
 public class LevelChooserTests : Scene
 {
 	static GameObject Bubble(string name, float x, float y)

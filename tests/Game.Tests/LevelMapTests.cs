@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 4: the level map, Levels_script.</summary>
+/// <summary>The level map, Levels_script.</summary>
 public class LevelMapTests : Scene
 {
 	Levels_script map;

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 8: level play with Player, Tab_count, Level_completion and LavelStatus_complete.</summary>
+/// <summary>Level play with Player, Tab_count, Level_completion and LavelStatus_complete.</summary>
 public class LevelPlayTests : Scene
 {
 	Player player;

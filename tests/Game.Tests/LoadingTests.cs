@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 6: the loading screens.</summary>
+/// <summary>The loading screens.</summary>
 public class LoadingTests : Scene
 {
 	public LoadingTests()

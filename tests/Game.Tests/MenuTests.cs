@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 3: the main menu, the back key and the GUI start menu.</summary>
+/// <summary>The main menu, the back key and the GUI start menu.</summary>
 public class MenuTests : Scene
 {
 	[Theory]

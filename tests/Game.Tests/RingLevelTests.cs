@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 11: level play with Player8, Player8_1 and Player9.</summary>
+/// <summary>Level play with Player8, Player8_1 and Player9.</summary>
 public class RingLevelTests : Scene
 {
 	static MonoBehaviour Level(Type type, int level, int rings)

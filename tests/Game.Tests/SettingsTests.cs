@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 7: the settings menu, the vibration screen and the background music.</summary>
+/// <summary>The settings menu, the vibration screen and the background music.</summary>
 public class SettingsTests : Scene
 {
 	AudioSource music;

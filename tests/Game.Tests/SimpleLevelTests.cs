@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 10: level play with Player2 and Player3, driven by the Ring flags that solid_bar sets.</summary>
+/// <summary>Level play with Player2 and Player3, driven by the Ring flags that solid_bar sets.</summary>
 public class SimpleLevelTests : Scene
 {
 	static MonoBehaviour Level(Type type)

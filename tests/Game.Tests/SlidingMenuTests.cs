@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 14: crMenu, the sliding menu that another script holds and drives.</summary>
+/// <summary>The sliding menu crMenu, which another script holds and drives.</summary>
 public class SlidingMenuTests : Scene
 {
 	/// <summary>A script that holds the menu as the game's scripts would, and is its Parent.</summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 2: the first run unlocks level 1; a higher unlock is kept.</summary>
+/// <summary>The first run unlocks level 1; a higher unlock is kept.</summary>
 public class UnlockTests : Scene
 {
 	[Fact]

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 9: the other ring zones.</summary>
+/// <summary>The other ring zones.</summary>
 public class ZoneTests : Scene
 {
 	static Collider Ring(string name)
